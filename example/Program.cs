@@ -65,7 +65,7 @@ namespace PellaNex.Example
             StartAutoCAD();
 
             int session = CSelvatroCivil3DSessionWrapper.Session_Open(DocumentName);
-            Console.WriteLine(Line("Session", session, "on", DocumentName));
+            Console.WriteLine(Join("Session", session, "on", DocumentName));
             CSelvatroCivil3DSessionWrapper.Session_OpenDocumentLock(session);
             CSelvatroCivil3DSessionWrapper.Session_OpenTransaction(session);
 
@@ -80,7 +80,7 @@ namespace PellaNex.Example
             CSelvatroCivil3DSessionWrapper.Session_CloseTransaction(session);
             CSelvatroCivil3DSessionWrapper.Session_CloseDocumentLock(session);
             CSelvatroCivil3DSessionWrapper.Session_Close(session);
-            Console.WriteLine(Line("Session", session, "closed"));
+            Console.WriteLine(Join("Session", session, "closed"));
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace PellaNex.Example
             CSelvatroCivil3DSettingsWrapper.GlobalSettings_SetTextSize(session, text_size);
             CSelvatroCivil3DSettingsWrapper.Settings_GetDistanceUnits(session, out distance_units);
             CSelvatroCivil3DSettingsWrapper.Settings_GetAngleUnits(session, out angle_units);
-            return Line("Distance units", distance_units, "angle units", angle_units);
+            return Join("Distance units", distance_units, "angle units", angle_units);
         }
 
         public static IEnumerable<String> Layers(int session)
@@ -103,7 +103,7 @@ namespace PellaNex.Example
             {
                 CSelvatroCivil3DImportWrapper.Layer_Get(session, (long)ids.Current, out String name, out int color, out int line_style,
                         out int line_width, out int point_symbol, out int area_fill_style, out int area_transparency, out bool is_hidden);
-                yield return Line("Layer", ids.Current, name, color, line_style, line_width, point_symbol, area_fill_style, area_transparency, is_hidden);
+                yield return Join("Layer", ids.Current, name, color, line_style, line_width, point_symbol, area_fill_style, area_transparency, is_hidden);
             }
         }
 
@@ -114,7 +114,7 @@ namespace PellaNex.Example
             {
                 CSelvatroCivil3DImportWrapper.Point_Get(session, (long)ids.Current, out String name, out String layer_name,
                         out double n, out double e, out double h, out int color);
-                yield return Line("Point", ids.Current, name, layer_name, n, e, h, color);
+                yield return Join("Point", ids.Current, name, layer_name, n, e, h, color);
             }
         }
 
@@ -125,7 +125,7 @@ namespace PellaNex.Example
             {
                 CSelvatroCivil3DImportWrapper.AeccPoint_Get(session, (long)ids.Current, out String name, out String layer_name,
                         out double n, out double e, out double h, out String raw_description);
-                yield return Line("COGO point", ids.Current, name, layer_name, n, e, h, raw_description);
+                yield return Join("COGO point", ids.Current, name, layer_name, n, e, h, raw_description);
             }
         }
 
@@ -137,11 +137,11 @@ namespace PellaNex.Example
                 long id = (long)ids.Current;
                 CSelvatroCivil3DImportWrapper.Polyline_Get(session, id, out String name, out String layer_name, out int color,
                         out int style, out int width, out bool is3d, out bool is_closed, out int point_count);
-                yield return Line("Polyline", id, name, layer_name, color, style, width, is3d, is_closed, point_count);
+                yield return Join("Polyline", id, name, layer_name, color, style, width, is3d, is_closed, point_count);
                 for (int i = 0; i < point_count; i++)
                 {
                     CSelvatroCivil3DImportWrapper.Polyline_GetPoint(session, id, i, is3d, out double n, out double e, out double h, out double bulge);
-                    yield return Line("  point", i, n, e, h, bulge);
+                    yield return Join("  point", i, n, e, h, bulge);
                 }
             }
         }
@@ -154,16 +154,16 @@ namespace PellaNex.Example
                 long id = (long)ids.Current;
                 CSelvatroCivil3DImportWrapper.PolyFaceMesh_Get(session, id, out String name, out String layer_name,
                         out int vertex_count, out int face_count, out int color);
-                yield return Line("Polyface mesh", id, name, layer_name, vertex_count, face_count, color);
+                yield return Join("Polyface mesh", id, name, layer_name, vertex_count, face_count, color);
                 for (int i = 0; i < vertex_count; i++)
                 {
                     CSelvatroCivil3DImportWrapper.PolyFaceMesh_GetVertex(session, id, i, out double n, out double e, out double h);
-                    yield return Line("  vertex", i, n, e, h);
+                    yield return Join("  vertex", i, n, e, h);
                 }
                 for (int i = 0; i < face_count; i++)
                 {
                     CSelvatroCivil3DImportWrapper.PolyFaceMesh_GetFace(session, id, i, out Int16 v0, out Int16 v1, out Int16 v2, out Int16 v3);
-                    yield return Line("  face", i, v0, v1, v2, v3);
+                    yield return Join("  face", i, v0, v1, v2, v3);
                 }
             }
         }
@@ -175,11 +175,11 @@ namespace PellaNex.Example
             {
                 long id = (long)ids.Current;
                 CSelvatroCivil3DImportWrapper.Face3D_Get(session, id, out String name, out String layer_name, out int color);
-                yield return Line("3D face", id, name, layer_name, color);
+                yield return Join("3D face", id, name, layer_name, color);
                 for (Int16 i = 0; i < 4; i++)
                 {
                     CSelvatroCivil3DImportWrapper.Face3D_GetVertex(session, id, i, out double n, out double e, out double h);
-                    yield return Line("  corner", i, n, e, h);
+                    yield return Join("  corner", i, n, e, h);
                 }
             }
         }
@@ -192,7 +192,7 @@ namespace PellaNex.Example
                 CSelvatroCivil3DImportWrapper.Arc_Get(session, (long)ids.Current, out String name, out String layer_name,
                         out double center_n, out double center_e, out double center_h, out double start_angle, out double end_angle,
                         out double radius, out int color, out int style, out int width);
-                yield return Line("Arc", ids.Current, name, layer_name, center_n, center_e, center_h, start_angle, end_angle, radius, color, style, width);
+                yield return Join("Arc", ids.Current, name, layer_name, center_n, center_e, center_h, start_angle, end_angle, radius, color, style, width);
             }
         }
 
@@ -204,7 +204,7 @@ namespace PellaNex.Example
                 CSelvatroCivil3DImportWrapper.Circle_Get(session, (long)ids.Current, out String name, out String layer_name,
                         out double center_n, out double center_e, out double center_h, out double radius,
                         out int color, out int style, out int width);
-                yield return Line("Circle", ids.Current, name, layer_name, center_n, center_e, center_h, radius, color, style, width);
+                yield return Join("Circle", ids.Current, name, layer_name, center_n, center_e, center_h, radius, color, style, width);
             }
         }
 
@@ -216,7 +216,7 @@ namespace PellaNex.Example
                 CSelvatroCivil3DImportWrapper.Line_Get(session, (long)ids.Current, out String name, out String layer_name,
                         out double start_n, out double start_e, out double start_h, out double end_n, out double end_e, out double end_h,
                         out int color, out int style, out int width);
-                yield return Line("Line", ids.Current, name, layer_name, start_n, start_e, start_h, end_n, end_e, end_h, color, style, width);
+                yield return Join("Line", ids.Current, name, layer_name, start_n, start_e, start_h, end_n, end_e, end_h, color, style, width);
             }
         }
 
@@ -227,14 +227,14 @@ namespace PellaNex.Example
             {
                 long id = (long)ids.Current;
                 CSelvatroCivil3DImportWrapper.Surface_Get(session, id, out String name, out String layer_name, out int vertex_count);
-                yield return Line("TIN surface", id, name, layer_name, vertex_count);
+                yield return Join("TIN surface", id, name, layer_name, vertex_count);
                 for (int i = 0; i < vertex_count; i++)
                 {
                     CSelvatroCivil3DImportWrapper.Surface_GetVertex(session, id, i, out double n, out double e, out double h);
-                    yield return Line("  vertex", i, n, e, h);
+                    yield return Join("  vertex", i, n, e, h);
                 }
                 foreach (TinSurfaceVertex vertex in CSelvatroCivil3DImportWrapper.Surface_GetVertices(session, id))
-                    yield return Line("  in bulk", vertex.North, vertex.East, vertex.Height);
+                    yield return Join("  in bulk", vertex.North, vertex.East, vertex.Height);
             }
         }
 
@@ -246,12 +246,12 @@ namespace PellaNex.Example
                 CSelvatroCivil3DImportWrapper.Text_Get(session, (long)ids.Current, out String text, out String layer_name,
                         out double n, out double e, out double h, out double text_height,
                         out double rotation_angle, out int insertion_style, out int color);
-                yield return Line("Text", ids.Current, text, layer_name, n, e, h, text_height, rotation_angle, insertion_style, color);
+                yield return Join("Text", ids.Current, text, layer_name, n, e, h, text_height, rotation_angle, insertion_style, color);
             }
         }
         #endregion
 
-        private static String Line(params object[] values)
+        private static String Join(params object[] values)
         {
             return String.Join(" ", values);
         }
