@@ -101,7 +101,7 @@ namespace PellaNex
             name = String.Empty;
             // Polyline defaults are color -1 and zero for style, width and count, so a failed call
             // reports an empty open 2D polyline.
-            layer_name = String.Empty; ;
+            layer_name = String.Empty;
             color = -1;
             style = 0;
             width = 0;
@@ -155,7 +155,7 @@ namespace PellaNex
                 out int color, out int line_style, out int line_width,
                 out int point_symbol, out int area_fill_style, out int area_transparency, out bool is_hidden)
         {
-            name = String.Empty; ;
+            name = String.Empty;
             color = -1;
             line_style = 0;
             line_width = 0;
