@@ -464,12 +464,10 @@ namespace PellaNex
         /// </summary>
         public static TinSurfaceVertex[] Surface_GetVertices(int hSession, long id)
         {
-            TinSurfaceVertex[] vertices;
             object[] args = new object[] { hSession, id };
             // A direct cast, so a non-null return of any other type throws here instead of
             // yielding null.
-            vertices = (TinSurfaceVertex[])Wrapper.WrapperMethodCall<ISelvatroToCivil3DImportExportPlugin>("SelvatroToCivil3DPlugin2015.CSelvatroToCivil3DImportExportPluginImpl2015", "Surface_GetVertices", args);
-            return vertices;
+            return (TinSurfaceVertex[])Wrapper.WrapperMethodCall<ISelvatroToCivil3DImportExportPlugin>("SelvatroToCivil3DPlugin2015.CSelvatroToCivil3DImportExportPluginImpl2015", "Surface_GetVertices", args);
         }
 
         #endregion

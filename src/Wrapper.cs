@@ -21,10 +21,9 @@ namespace PellaNex
                     if (obj != null)
                     {
                         PluginInterface prog = (PluginInterface)obj;
-                        Type type = prog.GetType();
                         // InvokeMember writes by-reference results back into args, which is how
                         // the callers read their out values after the call.
-                        return type.InvokeMember(method_name, System.Reflection.BindingFlags.InvokeMethod, null, prog, args);
+                        return prog.GetType().InvokeMember(method_name, System.Reflection.BindingFlags.InvokeMethod, null, prog, args);
                     }
                 }
             }
